@@ -1,0 +1,51 @@
+using System;
+using System.Runtime.InteropServices;
+using TpmOrdinals.Attributes;
+using TpmOrdinals.BaseElements;
+using TpmOrdinals.Utils;
+namespace TpmOrdinals.DataStructure {
+  /// <summary>
+  /// Transport authorization structure, holding a tag followed by auth data.
+  /// </summary>
+  [System.Serializable()]
+  [StructLayout(LayoutKind.Sequential, Pack = 1)]
+  public class TPM_TRANSPORT_AUTH {
+    private UInt16 _tag;
+    private TPM_AUTHDATA _authData;
+    public TPM_TRANSPORT_AUTH() {
+      // The default tag is 0x1D.
+      _tag = (UInt16)0x1D;
+      _authData = new TPM_AUTHDATA();
+    }
+    /// <summary>
+    /// The given auth data instance is kept as it is, not copied.
+    /// </summary>
+    public TPM_TRANSPORT_AUTH(UInt16 tag, TPM_AUTHDATA authData) {
+      _tag = tag;
+      _authData = authData;
+    }
+    /// <summary>
+    /// A null auth data makes this method throw.
+    /// </summary>
+    public override string ToString() {
+      return "Tag: " + Common.TpmTagOutput(_tag) + Common.NEW_LINE +
+      "AuthData: " + _authData.ToString() + Common.NEW_LINE;
+    }
+    public UInt16 Tag {
+      get {
+        return _tag;
+      }
+      set {
+        _tag = value;
+      }
+    }
+    public TPM_AUTHDATA AuthData {
+      get {
+        return _authData;
+      }
+      set {
+        _authData = value;
+      }
+    }
+  }
+}

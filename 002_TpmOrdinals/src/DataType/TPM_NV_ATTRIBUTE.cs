@@ -1,0 +1,35 @@
+namespace TpmOrdinals.DataType
+{
+    #region TPM_NV_ATTRIBUTE
+
+    /// <summary>
+    /// This solely indicates the characteristics of the index.
+    /// The attributes may optionally specify the protection associated with the NV storage. 
+    /// The attributes may optionally specify the PCR's that influence the NV storage
+    /// </summary>
+    public class TPM_NV_ATTRIBUTE
+    {
+
+        /// <summary>
+        /// Bit flags that are OR-ed together. Read flags sit in the upper half of the word and
+        /// write flags in the lower bits.
+        /// </summary>
+        public enum _TPM_NV_ATTRIBUTE : uint
+        {
+            TPM_NV_PER_READ_STCLEAR = 0x80000000,
+            TPM_NV_PER_AUTHREAD = 0x00040000,
+            TPM_NV_PER_OWNERREAD = 0x00020000,
+            TPM_NV_PER_PPREAD = 0x00010000,
+            TPM_NV_PER_GLOBALLOCK = 0x00008000,
+            TPM_NV_PER_WRITE_STCLEAR = 0x00004000,
+            TPM_NV_PER_WRITEDEFINE = 0x00002000,
+            TPM_NV_PER_WRITEALL = 0x00001000,
+            TPM_NV_PER_AUTHWRITE = 0x00000004,
+            TPM_NV_PER_OWNERWRITE = 0x00000002,
+            TPM_NV_PER_PPWRITE = 0x00000001
+        }
+
+    }
+
+    #endregion
+}

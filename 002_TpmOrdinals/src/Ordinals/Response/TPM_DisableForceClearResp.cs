@@ -1,0 +1,22 @@
+using TpmOrdinals.Ordinals.Response;
+
+namespace TpmOrdinals.Ordinals.Response
+{
+    /// <summary>
+    /// response for TPM_DisableForceclear
+    /// </summary>
+    public class TPM_DisableForceClearResp : TPM_ORD_RESP
+    {
+        public TPM_DisableForceClearResp()
+        {
+            // Both constructors assign the same ordinal, and the two values must stay in step.
+            _ordinal = 0x0000005E;
+        }
+        public TPM_DisableForceClearResp(TPM_HEADER header)
+            :
+            base(header)
+        {
+            _ordinal = 0x0000005E;
+        }
+    }
+}
