@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using TpmOrdinals.Attributes;
-using TpmOrdinals.BaseElements;
 namespace TpmOrdinals.DataStructure {
   /// <summary>
   /// Sequential layout with Pack = 1 keeps the fields in order with no padding.

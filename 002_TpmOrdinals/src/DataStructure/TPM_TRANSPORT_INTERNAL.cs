@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using TpmOrdinals.Attributes;
-using TpmOrdinals.BaseElements;
 using TpmOrdinals.Utils;
 namespace TpmOrdinals.DataStructure {
   /// <summary>

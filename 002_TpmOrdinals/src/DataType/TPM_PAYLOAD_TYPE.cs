@@ -1,5 +1,3 @@
-using TpmOrdinals.Attributes;
-using TpmOrdinals.BaseElements;
 using TpmOrdinals.Utils;
 
 namespace TpmOrdinals.DataType {

@@ -111,11 +111,11 @@ namespace TpmOrdinals.TBS
         public uint TBS2TSS(uint tbsResult)
         {
             TBS_ERROR._TBS_ERROR result = (TBS_ERROR._TBS_ERROR)tbsResult;
-            if (result == TBS_ERROR._TBS_ERROR.TBS_SUCCESS) return (uint)TSS_RESULT.TSS_SUCCESS;
+            if (result == TBS_ERROR._TBS_ERROR.TBS_SUCCESS) return (uint)TDDL_ERROR._TDDL_ERROR.TSS_SUCCESS;
             switch (result)
             {
-                case TBS_ERROR._TBS_ERROR.TBS_E_BAD_PARAMETER: return (uint)TSS_RESULT.TSPERR_TDDL_BAD_INPUT_DATA;
-                case TBS_ERROR._TBS_ERROR.TBS_E_INTERNAL_ERROR: return (uint)TSS_RESULT.TSPERR_TDDL_COMM_FAILURE;
+                case TBS_ERROR._TBS_ERROR.TBS_E_BAD_PARAMETER: return (uint)TDDL_ERROR._TDDL_ERROR.TDDL_E_BAD_PARAMETER;
+                case TBS_ERROR._TBS_ERROR.TBS_E_INTERNAL_ERROR: return (uint)TDDL_ERROR._TDDL_ERROR.TSS_E_COMM_FAILURE;
                 default: break;
             }
             ThrowWin32Error();
@@ -224,7 +224,7 @@ namespace TpmOrdinals.TBS
             {
                 return ContextCreate(ref this._phContext);
             }
-            return (uint)TSS_RESULT.TSS_SUCCESS;
+            return (uint)TDDL_ERROR._TDDL_ERROR.TSS_SUCCESS;
         }
 
         /// <summary>

@@ -1,9 +1,7 @@
 using System;
 using TpmOrdinals.Ordinals;
 using TpmOrdinals.DataStructure;
-using TpmOrdinals.Tcs;
 using TpmOrdinals.Utils;
-using TpmOrdinals.General;
 using TpmOrdinals.DataType;
 
 namespace TpmOrdinals.Ordinals.Request
@@ -32,7 +30,7 @@ namespace TpmOrdinals.Ordinals.Request
 		/// </summary>
 		public TPM_AuthorizeMigrationKeyReq()
 		{
-			_ordinal = (uint) Ordinal.ORD.TPM_ORD_AuthorizeMigrationKey;
+			_ordinal = (uint) TPM_COMMANDS._TPM_ORD.TPM_ORD_AuthorizeMigrationKey;
 			// Both constructors default the scheme to 1, so callers that need another scheme have
 			// to set MigrationScheme explicitly.
 			_migrationScheme = 1;
@@ -46,7 +44,7 @@ namespace TpmOrdinals.Ordinals.Request
 		/// <param name="header"></param>
 		public TPM_AuthorizeMigrationKeyReq(TPM_HEADER header) : base(header)
 		{
-			_ordinal = (uint) Ordinal.ORD.TPM_ORD_AuthorizeMigrationKey;
+			_ordinal = (uint) TPM_COMMANDS._TPM_ORD.TPM_ORD_AuthorizeMigrationKey;
 			_migrationScheme = 1;
 			_migrationKey = new TPM_PUBKEY();
 		}

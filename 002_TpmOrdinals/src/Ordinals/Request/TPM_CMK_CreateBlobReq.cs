@@ -98,7 +98,7 @@ namespace TpmOrdinals.Ordinals.Request
         /// </summary>
         public TPM_CMK_CreateBlobReq()
         {
-            _ordinal = (uint)Common.TPM_COMMAND_CODE.TPM_ORD_CMK_CreateBlob;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_CMK_CreateBlob;
             // The parent handle has no Sha1 attribute, so it is sent but not hashed; every later
             // field, up to EncData, goes into the authorization digest.
             _parentHandle = 0;
@@ -122,7 +122,7 @@ namespace TpmOrdinals.Ordinals.Request
         /// </summary>
         public TPM_CMK_CreateBlobReq(TPM_HEADER header):base(header)
         {
-            _ordinal = (uint)Common.TPM_COMMAND_CODE.TPM_ORD_CMK_CreateBlob;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_CMK_CreateBlob;
             _parentHandle = 0;
             _migrationType = (ushort)Common.TPM_MIGRATION_SCHEME.TPM_MS_MIGRATE;
             _migrationKeyAuth = new TPM_MIGRATIONKEYAUTH();

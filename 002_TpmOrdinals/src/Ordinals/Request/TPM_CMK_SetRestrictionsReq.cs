@@ -20,14 +20,14 @@ namespace TpmOrdinals.Ordinals.Request
         /// </summary>
         public TPM_CMK_SetRestrictionsReq()
         {
-            _ordinal = (UInt32)Ordinal._TPM_ORD.TPM_ORD_CMK_SetRestrictions;
+            _ordinal = (UInt32)TPM_COMMANDS._TPM_ORD.TPM_ORD_CMK_SetRestrictions;
             _restriction = 0;
         }
 
         public TPM_CMK_SetRestrictionsReq(TPM_HEADER header)
             : base(header)
         {
-            _ordinal = (UInt32)Ordinal._TPM_ORD.TPM_ORD_CMK_SetRestrictions;
+            _ordinal = (UInt32)TPM_COMMANDS._TPM_ORD.TPM_ORD_CMK_SetRestrictions;
             _restriction = 0;
         }
 

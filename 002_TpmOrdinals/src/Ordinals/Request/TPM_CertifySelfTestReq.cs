@@ -26,7 +26,7 @@ namespace TpmOrdinals.Ordinals.Request
         /// </summary>
         public TPM_CertifySelfTestReq()
         {
-            _ordinal = (uint)Common.TPM_COMMAND_CODE.TPM_ORD_CertifySelfTest;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_CertifySelfTest;
             _keyHandle = 0;
             _antiReplay = new TPM_NONCE();
 
@@ -35,7 +35,7 @@ namespace TpmOrdinals.Ordinals.Request
         public TPM_CertifySelfTestReq(TPM_HEADER header)
             : base(header)
         {
-            _ordinal = (uint)Common.TPM_COMMAND_CODE.TPM_ORD_CertifySelfTest;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_CertifySelfTest;
             _keyHandle = 0;
             _antiReplay = new TPM_NONCE();
 

@@ -25,7 +25,7 @@ namespace TpmOrdinals.Ordinals.Request
 		private UInt16 _entityType;
 
 		public TPM_ChangeAuthOwnerReq() {
-			_ordinal = (uint)Ordinal._TPM_Ordinals.TPM_ORD_ChangeAuthOwner;
+			_ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_ChangeAuthOwner;
 			// Protocol ID 4 and entity type 2 are fixed numeric defaults; both constructors must
 			// keep them identical or requests built from a header will differ.
 			_protocolID = 4;
@@ -34,7 +34,7 @@ namespace TpmOrdinals.Ordinals.Request
 		}
 
 		public TPM_ChangeAuthOwnerReq( TPM_HEADER header ) : base( header ) {
-			_ordinal = (uint)Ordinal._TPM_Ordinals.TPM_ORD_ChangeAuthOwner;
+			_ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_ChangeAuthOwner;
 			_protocolID = 4;
 			_newAuth = new TPM_AUTHDATA();
 			_entityType = 2;

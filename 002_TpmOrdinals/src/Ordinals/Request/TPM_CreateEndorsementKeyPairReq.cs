@@ -9,11 +9,11 @@ namespace TpmOrdinals.Ordinals.Request
     /// Request that asks the TPM to create the endorsement key pair. It has no authorization
     /// trailer.
     /// </summary>
-    public class TPM_CreateEndorsementKeyPairReq :TPM_ORD_REQ 
+    public class TPM_CreateEndorsementKeyPairReq :TPM_ORD_GEN_REQ 
     {
         public TPM_CreateEndorsementKeyPairReq():base()
         {
-            _ordinal = (uint)TPM_ORDINAL._TPM_ORDINAL.TPM_ORD_CreateEndorsementKeyPair;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_CreateEndorsementKeyPair;
             // The nonce and key parameters are created new so serialization and ToString always
             // have objects to work on.
             _antiReplay = new TPM_NONCE();
@@ -22,7 +22,7 @@ namespace TpmOrdinals.Ordinals.Request
 
         public TPM_CreateEndorsementKeyPairReq(TPM_HEADER header):base(header)
         {
-            _ordinal = (uint)TPM_ORDINAL._TPM_ORDINAL.TPM_ORD_CreateEndorsementKeyPair;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_CreateEndorsementKeyPair;
             _antiReplay = new TPM_NONCE();
             _keyInfo = new TPM_KEY_PARMS();
         }

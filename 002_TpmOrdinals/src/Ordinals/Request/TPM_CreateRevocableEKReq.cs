@@ -8,7 +8,7 @@ namespace TpmOrdinals.Ordinals.Request
     /// <summary>
     /// This request message is used to create a revocable endorsement key.
     /// </summary>
-    public class TPM_CreateRevocableEKReq :TPM_ORD_REQ
+    public class TPM_CreateRevocableEKReq :TPM_ORD_GEN_REQ
     {
         /// <summary>
         /// Defaults to not generating the reset value, with an empty nonce as the input reset
@@ -16,7 +16,7 @@ namespace TpmOrdinals.Ordinals.Request
         /// </summary>
         public TPM_CreateRevocableEKReq():base()
         {
-            _ordinal = (uint)TPM_ORDINAL._TPM_ORDINAL.TPM_ORDINAL_CreateRevocableEK;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_CreateRevocableEK;
             _antiReplay = new TPM_NONCE();
             _keyInfo = new TPM_KEY_PARMS();
             // This is treated as a TPM boolean (see TpmBoolOutput): 0 means the caller provides
@@ -27,7 +27,7 @@ namespace TpmOrdinals.Ordinals.Request
 
         public TPM_CreateRevocableEKReq(TPM_HEADER header):base(header)
         {
-            _ordinal = (uint)TPM_ORDINAL._TPM_ORDINAL.TPM_ORDINAL_CreateRevocableEK;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_CreateRevocableEK;
             _antiReplay = new TPM_NONCE();
             _keyInfo = new TPM_KEY_PARMS();
             _generateReset = 0;

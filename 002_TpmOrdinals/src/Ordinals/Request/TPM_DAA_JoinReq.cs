@@ -1,9 +1,5 @@
 using System;
-using TpmOrdinals.Attributes;
-using TpmOrdinals.BaseElements;
 using TpmOrdinals.DataStructure;
-using TpmOrdinals.Exceptions;
-using TpmOrdinals.Tac;
 using TpmOrdinals.Ordinals;
 using TpmOrdinals.Utils;
 
@@ -56,7 +52,7 @@ namespace TpmOrdinals.Ordinals.Request {
     /// </summary>
     public TPM_DAA_JoinReq()
       : this(new TPM_HEADER(
-      (UInt16)TpmOrdinals.Ordinals.TPM_COMMANDS._TPM_TAG.TPM_TAG_RQU_AUTH1_COMMAND, 0)) { }
+      (UInt16)TpmOrdinals.DataEnum.TPM_TAG._TPM_TAG.TPM_TAG_RQU_AUTH1_COMMAND, 0)) { }
 
     /// <summary>
     /// Both data arrays start as null with sizes of zero; each size must be set to match its array,

@@ -7,7 +7,7 @@ namespace TpmOrdinals.Ordinals.Request
     /// <summary>
     /// describes a delegated secure authentication protocol session.
     /// </summary>
-    public class TPM_DSAPReq : TPM_ORD_REQ
+    public class TPM_DSAPReq : TPM_ORD_GEN_REQ
     {
         /// <summary>
         /// the TPM entity that this session will be created for must be TPM_ET_XXX

@@ -1,8 +1,6 @@
 using System;
 using TpmOrdinals.Ordinals;
 using TpmOrdinals.DataStructure;
-using TpmOrdinals.Tcs;
-using TpmOrdinals.General;
 using TpmOrdinals.Utils;
 using TpmOrdinals.DataType;
 

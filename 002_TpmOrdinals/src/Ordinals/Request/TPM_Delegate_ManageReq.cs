@@ -1,9 +1,7 @@
 using System;
 using TpmOrdinals.Ordinals;
 using TpmOrdinals.DataStructure;
-using TpmOrdinals.Tcs;
 using TpmOrdinals.Utils;
-using TpmOrdinals.General;
 using TpmOrdinals.DataType;
 
 namespace TpmOrdinals.Ordinals.Request
@@ -45,7 +43,7 @@ namespace TpmOrdinals.Ordinals.Request
 		{
 			// Unlike the upgrade request, this one takes its ordinal from the shared Ordinal enum
 			// and not from a literal.
-			_ordinal = (uint) Ordinal.ORD.TPM_ORD_Delegate_Manage;
+			_ordinal = (uint) TPM_COMMANDS._TPM_ORD.TPM_ORD_Delegate_Manage;
 		}
 		/// <summary>
 		/// Constructor
@@ -53,7 +51,7 @@ namespace TpmOrdinals.Ordinals.Request
 		/// <param name="header"></param>
 		public TPM_Delegate_ManageReq(TPM_HEADER header) : base(header)
 		{
-			_ordinal = (uint) Ordinal.ORD.TPM_ORD_Delegate_Manage;
+			_ordinal = (uint) TPM_COMMANDS._TPM_ORD.TPM_ORD_Delegate_Manage;
 		}
 		#region Overriden Methods
 		/// <summary>

@@ -23,11 +23,11 @@ namespace TpmOrdinals.Ordinals.Request
 		/// assigns them.
 		/// </summary>
 		public TPM_Delegate_UpdateVerificationReq() {
-			_ordinal = (uint)Ordinal._TPM_Ordinals.TPM_ORD_Delegate_UpdateVerification;
+			_ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_Delegate_UpdateVerification;
 		}
 
 		public TPM_Delegate_UpdateVerificationReq( TPM_HEADER header ) : base( header ) {
-			_ordinal = (uint)Ordinal._TPM_Ordinals.TPM_ORD_Delegate_UpdateVerification;
+			_ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_Delegate_UpdateVerification;
 		}
 
 		public override string ToString() {

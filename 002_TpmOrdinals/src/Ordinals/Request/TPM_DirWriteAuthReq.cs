@@ -29,7 +29,7 @@ namespace TpmOrdinals.Ordinals.Request
         /// </summary>
         public TPM_DirWriteAuthReq()
         {
-            _ordinal = (uint)Common.TPM_COMMAND_CODE.TPM_ORD_DirWriteAuth;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_DirWriteAuth;
             _dirIndex = 0;
             _newContents = new TPM_DIGEST();
         }
@@ -37,7 +37,7 @@ namespace TpmOrdinals.Ordinals.Request
         public TPM_DirWriteAuthReq(TPM_HEADER header)
             : base(header)
         {
-            _ordinal = (uint)Common.TPM_COMMAND_CODE.TPM_ORD_DirWriteAuth;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_DirWriteAuth;
             _dirIndex = 0;
             _newContents = new TPM_DIGEST();
         }

@@ -11,13 +11,13 @@ namespace TpmOrdinals.Ordinals.Request
         public TPM_DisablePubekReadReq()
             : base()
         {
-            _ordinal = (UInt32)Ordinal._TPM_ORD.TPM_ORD_DisablePubekRead;
+            _ordinal = (UInt32)TPM_COMMANDS._TPM_ORD.TPM_ORD_DisablePubekRead;
         }
 
         public TPM_DisablePubekReadReq(TPM_HEADER header)
             : base(header)
         {
-            _ordinal = (UInt32)Ordinal._TPM_ORD.TPM_ORD_DisablePubekRead;
+            _ordinal = (UInt32)TPM_COMMANDS._TPM_ORD.TPM_ORD_DisablePubekRead;
         }
 
         public override string ToString()

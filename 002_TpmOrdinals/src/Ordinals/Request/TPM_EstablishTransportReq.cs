@@ -39,7 +39,7 @@ namespace TpmOrdinals.Ordinals.Request
         /// </summary>
         public TPM_EstablishTransportReq() 
         {
-            _ordinal = (uint)Common.TPM_COMMAND_CODE.TPM_ORD_EstablishTransport;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_EstablishTransport;
             _transPublic = new TPM_TRANSPORT_PUBLIC();
             // The encryption handle is not hashed; only the transport properties, the secret size
             // and the secret go into the authorization digest.
@@ -53,7 +53,7 @@ namespace TpmOrdinals.Ordinals.Request
         public TPM_EstablishTransportReq(TPM_HEADER header)
             :base(header)
         {
-            _ordinal = (uint)Common.TPM_COMMAND_CODE.TPM_ORD_EstablishTransport;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_EstablishTransport;
             _transPublic = new TPM_TRANSPORT_PUBLIC();
             _encHandle = 0x40000003;
             _secretSize = 0x14;

@@ -1,7 +1,6 @@
 using System;
 using TpmOrdinals.DataType;
 using TpmOrdinals.Utils;
-using TpmOrdinals.General;
 
 namespace TpmOrdinals.Ordinals.Request
 {

@@ -1,10 +1,6 @@
 using System;
-using TpmOrdinals.Attributes;
-using TpmOrdinals.BaseElements;
 using TpmOrdinals.DataStructure;
-using TpmOrdinals.Exceptions;
 using TpmOrdinals.Tddl;
-using TpmOrdinals.Tac;
 using TpmOrdinals.Ordinals;
 using TpmOrdinals.Utils;
 
@@ -13,7 +9,7 @@ namespace TpmOrdinals.Ordinals.Request {
   /// Request for the PCR read command: the ordinal is fixed by both constructors and the only
   /// parameter is the PCR index.
   /// </summary>
-  public class TPM_PCRReadReq : TPM_ORD_REQ {
+  public class TPM_PCRReadReq : TPM_ORD_GEN_REQ {
 
     /// <summary>
     /// Order 2 places the index right after the inherited fields; the Sha1 attribute includes it in

@@ -6,7 +6,7 @@ namespace TpmOrdinals.Ordinals.Request
 	/// <summary>
 	/// The TPM_PCR_Reset operation resets the PCR registers for pcrtype TPM_PCR_RESET registers in locality l to a value of 0 .
 	/// </summary>
-	public class TPM_PCR_ResetReq : TPM_ORD_REQ
+	public class TPM_PCR_ResetReq : TPM_ORD_GEN_REQ
 	{
 		/// <summary>
 		/// Order 2 places the selection right after the inherited header fields, and Sha1 includes
@@ -21,13 +21,13 @@ namespace TpmOrdinals.Ordinals.Request
 		/// resets nothing specific.
 		/// </summary>
 		public TPM_PCR_ResetReq() {
-			_ordinal = (uint)Ordinal._TPM_Ordinals.TPM_ORD_PCR_Reset;
+			_ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_PCR_Reset;
 			_pcrSelection = new TPM_PCR_SELECTION();
 
 		}
 
 		public TPM_PCR_ResetReq( TPM_HEADER header ) : base( header ) {
-			_ordinal = (uint)Ordinal._TPM_Ordinals.TPM_ORD_PCR_Reset;
+			_ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_PCR_Reset;
 			_pcrSelection = new TPM_PCR_SELECTION();
 		}
 

@@ -37,7 +37,7 @@ namespace TpmOrdinals.Ordinals.Request
 		private byte _addVersion;
 		
 		public TPM_Quote2Req() {
-			_ordinal = (uint)Ordinal._TPM_Ordinals.TPM_ORD_Quote2;
+			_ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_Quote2;
 			_keyHandle = 0;
 			_externalData = new TPM_NONCE();
 			_targetPCR = new TPM_PCR_SELECTION();
@@ -45,7 +45,7 @@ namespace TpmOrdinals.Ordinals.Request
 		}
 		
 		public TPM_Quote2Req( TPM_HEADER header ) : base( header ) {
-			_ordinal = (uint)Ordinal._TPM_Ordinals.TPM_ORD_Quote2;
+			_ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_Quote2;
 			_keyHandle = 0;
 			_externalData = new TPM_NONCE();
 			_targetPCR = new TPM_PCR_SELECTION();

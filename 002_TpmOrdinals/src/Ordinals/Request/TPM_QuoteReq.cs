@@ -29,14 +29,14 @@ namespace TpmOrdinals.Ordinals.Request
 		/// caller sets real values before sending.
 		/// </summary>
 		public TPM_QuoteReq() {
-			_ordinal = (uint)Ordinal._TPM_Ordinals.TPM_ORD_Quote;
+			_ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_Quote;
 			_keyHandle = 0;
 			_externalData = new TPM_NONCE();
 			_targetPCR = new TPM_PCR_SELECTION();
 		}
 
 		public TPM_QuoteReq( TPM_HEADER header ) : base( header ) {
-			_ordinal = (uint)Ordinal._TPM_Ordinals.TPM_ORD_Quote;
+			_ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_Quote;
 			_keyHandle = 0;
 			_externalData = new TPM_NONCE();
 			_targetPCR = new TPM_PCR_SELECTION();

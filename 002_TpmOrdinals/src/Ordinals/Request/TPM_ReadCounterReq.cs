@@ -6,7 +6,7 @@ namespace TpmOrdinals.Ordinals.Request
     /// <summary>
     /// Request to read a monotonic counter, identified by its counter ID.
     /// </summary>
-    public class TPM_ReadCounterReq : TPM_ORD_REQ
+    public class TPM_ReadCounterReq : TPM_ORD_GEN_REQ
     {
         /// <summary>
         /// The counter ID is the only body field; it is marked for the SHA-1 digest and placed at
@@ -19,14 +19,14 @@ namespace TpmOrdinals.Ordinals.Request
         public TPM_ReadCounterReq()
             : base()
         {
-            _ordinal = (UInt32)Ordinal._TPM_ORD.TPM_ORD_ReadCounter;
+            _ordinal = (UInt32)TPM_COMMANDS._TPM_ORD.TPM_ORD_ReadCounter;
             _countID = 0;
         }
 
         public TPM_ReadCounterReq(TPM_HEADER header)
             : base(header)
         {
-            _ordinal = (UInt32)Ordinal._TPM_ORD.TPM_ORD_ReadCounter;
+            _ordinal = (UInt32)TPM_COMMANDS._TPM_ORD.TPM_ORD_ReadCounter;
             _countID = 0;
         }
 

@@ -13,7 +13,7 @@ namespace TpmOrdinals.Ordinals.Request
     {
         public TPM_ReleaseTransportSignedReq():base()
         {
-            _ordinal =(uint) TPM_ORDINAL._TPM_ORDINAL.TPM_ORDINAL_ReleaseTransportSigned;
+            _ordinal =(uint) TPM_COMMANDS._TPM_ORD.TPM_ORD_ReleaseTransportSigned;
             // The default key handle is the SRK, so callers that sign with another key must set
             // KeyHandle.
             _keyHandle =(uint) TPM_KH._TPM_KH.TPM_KH_SRK;
@@ -22,7 +22,7 @@ namespace TpmOrdinals.Ordinals.Request
 
         public TPM_ReleaseTransportSignedReq(TPM_HEADER header):base(header)
         {
-            _ordinal = (uint)TPM_ORDINAL._TPM_ORDINAL.TPM_ORDINAL_ReleaseTransportSigned;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_ReleaseTransportSigned;
             _keyHandle = (uint)TPM_KH._TPM_KH.TPM_KH_SRK;
             _antiReplay = new TPM_NONCE();
         }

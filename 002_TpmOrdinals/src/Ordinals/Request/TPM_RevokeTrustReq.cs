@@ -6,7 +6,7 @@ namespace TpmOrdinals.Ordinals.Request
     /// <summary>
     /// TPM_RevokeTrust Request structure
     /// </summary>
-    public class TPM_RevokeTrustReq : TPM_ORD_REQ
+    public class TPM_RevokeTrustReq : TPM_ORD_GEN_REQ
     {
         /// <summary>
         /// A nonce used to prove physical presence of the TPM Owner. 
@@ -21,14 +21,14 @@ namespace TpmOrdinals.Ordinals.Request
         /// </summary>
         public TPM_RevokeTrustReq()
         {
-            _ordinal = (uint)Common.TPM_COMMAND_CODE.TPM_ORD_RevokeTrust;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_RevokeTrust;
             _ekReset = new TPM_NONCE();
         }
 
         public TPM_RevokeTrustReq(TPM_HEADER header)
             : base(header)
         {
-            _ordinal = (uint)Common.TPM_COMMAND_CODE.TPM_ORD_RevokeTrust;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_RevokeTrust;
             _ekReset = new TPM_NONCE();
         }
 

@@ -1,10 +1,6 @@
 using System;
-using TpmOrdinals.Attributes;
-using TpmOrdinals.BaseElements;
 using TpmOrdinals.DataStructure;
-using TpmOrdinals.Exceptions;
 using TpmOrdinals.Tddl;
-using TpmOrdinals.Tac;
 using TpmOrdinals.Ordinals;
 using TpmOrdinals.Utils;
 
@@ -13,7 +9,7 @@ namespace TpmOrdinals.Ordinals.Request {
   /// Request for the SHA1 start command, which carries no parameters beyond the inherited header
   /// and ordinal.
   /// </summary>
-  public class TPM_SHA1StartReq : TPM_ORD_REQ {
+  public class TPM_SHA1StartReq : TPM_ORD_GEN_REQ {
 
     public TPM_SHA1StartReq() {
       _ordinal = (UInt32)TPM_COMMANDS._TPM_ORD.TPM_ORD_SHA1Start;

@@ -6,7 +6,7 @@ namespace TpmOrdinals.Ordinals.Request
     /// <summary>
     /// TPM_SHA1Update Request structure
     /// </summary>
-    public class TPM_SHA1UpdateReq : TPM_ORD_REQ
+    public class TPM_SHA1UpdateReq : TPM_ORD_GEN_REQ
     {
         /// <summary>
         /// The number of bytes in hashData.
@@ -29,14 +29,14 @@ namespace TpmOrdinals.Ordinals.Request
         /// </summary>
         public TPM_SHA1UpdateReq()
         {
-            _ordinal = (uint)Common.TPM_COMMAND_CODE.TPM_ORD_SHA1Update;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_SHA1Update;
             _numBytes = 0;
         }
 
         public TPM_SHA1UpdateReq(TPM_HEADER header)
             :base(header)
         {
-            _ordinal = (uint)Common.TPM_COMMAND_CODE.TPM_ORD_SHA1Update;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_SHA1Update;
             _numBytes = 0;
         }
 

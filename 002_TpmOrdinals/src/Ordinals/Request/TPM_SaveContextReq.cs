@@ -7,7 +7,7 @@ namespace TpmOrdinals.Ordinals.Request
     /// <summary>
     /// Request for TPM savecontext
     /// </summary>
-    public class TPM_SaveContextReq : TPM_ORD_REQ
+    public class TPM_SaveContextReq : TPM_ORD_GEN_REQ
     {
         /// <summary>
         /// _handle is not marked Sha1, so it is serialized but left out of the parameter digest.

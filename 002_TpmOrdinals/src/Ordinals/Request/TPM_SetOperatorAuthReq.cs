@@ -6,7 +6,7 @@ namespace TpmOrdinals.Ordinals.Request
 	/// <summary>
 	/// Description of TPM_SetOperatorAuth.
 	/// </summary>
-	public class TPM_SetOperatorAuthReq : TPM_ORD_REQ
+	public class TPM_SetOperatorAuthReq : TPM_ORD_GEN_REQ
 	{
 		/// <summary>
 		/// The new operator authorization is the only body field and is included in the SHA-1
@@ -17,12 +17,12 @@ namespace TpmOrdinals.Ordinals.Request
 		private TPM_AUTHDATA _operatorAuth;
 		
 		public TPM_SetOperatorAuthReq() {
-			_ordinal = (uint)Ordinal._TPM_Ordinals.TPM_ORD_SetOperatorAuth;
+			_ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_SetOperatorAuth;
 			_operatorAuth = new TPM_AUTHDATA();
 		}
 		
 		public TPM_SetOperatorAuthReq( TPM_HEADER header ) : base( header ) {
-			_ordinal = (uint)Ordinal._TPM_Ordinals.TPM_ORD_SetOperatorAuth;
+			_ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_SetOperatorAuth;
 			_operatorAuth = new TPM_AUTHDATA();
 		}
 

@@ -6,7 +6,7 @@ namespace TpmOrdinals.Ordinals.Request
     /// <summary>
     /// TPM_SetOwnerInstall Request structure
     /// </summary>
-    public class TPM_SetOwnerInstallReq : TPM_ORD_REQ
+    public class TPM_SetOwnerInstallReq : TPM_ORD_GEN_REQ
     {
         /// <summary>
         /// New state of the TPM regarding owner install administration.
@@ -20,14 +20,14 @@ namespace TpmOrdinals.Ordinals.Request
         /// </summary>
         public TPM_SetOwnerInstallReq()
         {
-            _ordinal = (uint)Common.TPM_COMMAND_CODE.TPM_ORD_SetOwnerInstall;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_SetOwnerInstall;
             _state = 0;
         }
 
         public TPM_SetOwnerInstallReq(TPM_HEADER header)
             : base(header)
         {
-            _ordinal = (uint)Common.TPM_COMMAND_CODE.TPM_ORD_SetOwnerInstall;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_SetOwnerInstall;
             _state = 0;
         }
 

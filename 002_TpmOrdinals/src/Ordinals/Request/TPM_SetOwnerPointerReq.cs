@@ -6,7 +6,7 @@ namespace TpmOrdinals.Ordinals.Request
     /// <summary>
     /// TPM_SetOwnerPointer Request structure
     /// </summary>
-    public class TPM_SetOwnerPointerReq : TPM_ORD_REQ
+    public class TPM_SetOwnerPointerReq : TPM_ORD_GEN_REQ
     {
         /// <summary>
         /// The type of the entity being moved 
@@ -27,7 +27,7 @@ namespace TpmOrdinals.Ordinals.Request
         /// </summary>
         public TPM_SetOwnerPointerReq()
         {
-            _ordinal = (uint)Common.TPM_COMMAND_CODE.TPM_ORD_SetOwnerPointer;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_SetOwnerPointer;
             _entityType = 0x0002;
             _entityValue = 0;
         }
@@ -36,7 +36,7 @@ namespace TpmOrdinals.Ordinals.Request
         public TPM_SetOwnerPointerReq(TPM_HEADER header)
             :base(header)
         {
-            _ordinal = (uint)Common.TPM_COMMAND_CODE.TPM_ORD_SetOwnerPointer;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_SetOwnerPointer;
             _entityType = 0x0002;
             _entityValue = 0;
         }

@@ -33,7 +33,7 @@ namespace TpmOrdinals.Ordinals.Request
         /// </summary>
         public TPM_TickStampBlobReq()
         {
-            _ordinal = (uint)Common.TPM_COMMAND_CODE.TPM_ORD_TickStampBlob;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_TickStampBlob;
             _keyHandle = 0;
             _antiReplay = new TPM_NONCE();
             _digestToStamp = new TPM_DIGEST();
@@ -46,7 +46,7 @@ namespace TpmOrdinals.Ordinals.Request
         /// </summary>
         public TPM_TickStampBlobReq(TPM_HEADER header) :base(header)
         {
-            _ordinal = (uint)Common.TPM_COMMAND_CODE.TPM_ORD_TickStampBlob;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_TickStampBlob;
             _keyHandle = 0;
             _antiReplay = new TPM_NONCE();
             _digestToStamp = new TPM_DIGEST();

@@ -6,7 +6,7 @@ namespace TpmOrdinals.Ordinals.Request
 	/// The TPM_VEN_SetContextCount operation will set the maximum number of internal context counters available in a TPM.
 	/// Only the TPM owner can set the maximum number of context counters available.
 	/// </summary>
-	public class TPM_VEN_SetContextCountReq : TPM_ORD_REQ
+	public class TPM_VEN_SetContextCountReq : TPM_ORD_GEN_REQ
 	{
 		/// <summary>
 		/// No Sha1 attribute is present, so the count is sent but left out of any parameter digest.

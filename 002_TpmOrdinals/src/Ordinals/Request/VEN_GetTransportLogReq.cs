@@ -1,10 +1,6 @@
 using System;
-using TpmOrdinals.Attributes;
-using TpmOrdinals.BaseElements;
 using TpmOrdinals.DataStructure;
-using TpmOrdinals.Exceptions;
 using TpmOrdinals.Tddl;
-using TpmOrdinals.Tac;
 using TpmOrdinals.Ordinals;
 using TpmOrdinals.Utils;
 
@@ -12,7 +8,7 @@ namespace TpmOrdinals.Ordinals.Request {
   /// <summary>
   /// Request for the VEN get transport log command; the transport handle is its only parameter.
   /// </summary>
-  public class VEN_GetTransportLogReq : TPM_ORD_REQ {
+  public class VEN_GetTransportLogReq : TPM_ORD_GEN_REQ {
 
     /// <summary>
     /// The identifier for the transport session

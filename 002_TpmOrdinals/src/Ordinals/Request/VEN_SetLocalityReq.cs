@@ -7,7 +7,7 @@ namespace TpmOrdinals.Ordinals.Request
     /// <summary>
     /// Vendor-defined request that sets the locality used by the emulator.
     /// </summary>
-    public class VEN_SetLocalityReq : TPM_ORD_REQ
+    public class VEN_SetLocalityReq : TPM_ORD_GEN_REQ
     {
         /// <summary>
         /// A single byte placed at order 2, after the base request fields.
@@ -18,7 +18,7 @@ namespace TpmOrdinals.Ordinals.Request
         public VEN_SetLocalityReq()
             : base()
         {
-            _ordinal = (UInt32)Ordinal._TPM_ORD.VENDOR_SetLocality;
+            _ordinal = (UInt32)TPM_COMMANDS._TPM_ORD.VENDOR_SetLocality;
             // The locality defaults to 0 until it is set.
             _locality = 0;
         }
@@ -26,7 +26,7 @@ namespace TpmOrdinals.Ordinals.Request
         public VEN_SetLocalityReq(TPM_HEADER header)
             : base(header)
         {
-            _ordinal = (UInt32)Ordinal._TPM_ORD.VENDOR_SetLocality;
+            _ordinal = (UInt32)TPM_COMMANDS._TPM_ORD.VENDOR_SetLocality;
             _locality = 0;
         }
 

@@ -45,7 +45,7 @@ namespace TpmOrdinals.Ordinals.Response
         public TPM_CMK_CreateBlobResp()
             : base()
         {
-            _ordinal =(UInt32)Ordinal._TPM_ORD.TPM_ORD_CMK_CreateBlob;
+            _ordinal =(UInt32)TPM_COMMANDS._TPM_ORD.TPM_ORD_CMK_CreateBlob;
             _randomSize = 0;
             _random = null;
             _outDataSize = 0;
@@ -55,7 +55,7 @@ namespace TpmOrdinals.Ordinals.Response
         public TPM_CMK_CreateBlobResp(TPM_HEADER header)
             : base(header)
         {
-            _ordinal = (UInt32)Ordinal._TPM_ORD.TPM_ORD_CMK_CreateBlob;
+            _ordinal = (UInt32)TPM_COMMANDS._TPM_ORD.TPM_ORD_CMK_CreateBlob;
             _randomSize = 0;
             _random = null;
             _outDataSize = 0;

@@ -19,13 +19,13 @@ namespace TpmOrdinals.Ordinals.Response
 
         public TPM_ChangeAuthResp(): base()
         {
-            _ordinal = (UInt32)TPM_ORDINAL.ORD_ChangeAuth;
+            _ordinal = (UInt32)TPM_COMMANDS._TPM_ORD.TPM_ORD_ChangeAuth;
             _outDataSize = 0x00000000;
         }
 
         public TPM_ChangeAuthResp(TPM_HEADER header): base(header)
         {
-            _ordinal = (UInt32)TPM_ORDINAL.ORD_ChangeAuth;
+            _ordinal = (UInt32)TPM_COMMANDS._TPM_ORD.TPM_ORD_ChangeAuth;
             _outDataSize = 0x00000000;
         }
 

@@ -30,7 +30,7 @@ namespace TpmOrdinals.Ordinals.Response
         public TPM_ConvertMigrationBlobResp()
             : base()
         {
-            _ordinal = (UInt32)Ordinal._TPM_ORD.TPM_ORD_ConvertMigrationBlob;
+            _ordinal = (UInt32)TPM_COMMANDS._TPM_ORD.TPM_ORD_ConvertMigrationBlob;
             _outDataSize = 0;
             _outData = null;
         }
@@ -38,7 +38,7 @@ namespace TpmOrdinals.Ordinals.Response
         public TPM_ConvertMigrationBlobResp(TPM_HEADER header)
             : base(header)
         {
-            _ordinal = (UInt32)Ordinal._TPM_ORD.TPM_ORD_ConvertMigrationBlob;
+            _ordinal = (UInt32)TPM_COMMANDS._TPM_ORD.TPM_ORD_ConvertMigrationBlob;
             _outDataSize = 0;
             _outData = null;
         }

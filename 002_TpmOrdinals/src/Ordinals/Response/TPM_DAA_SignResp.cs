@@ -29,7 +29,7 @@ namespace TpmOrdinals.Ordinals.Response
         /// both constructors run the same body.
         /// </summary>
         public TPM_DAA_SignResp()
-            : this(new TPM_HEADER((ushort)Common.TPM_TAG.TPM_TAG_RSP_AUTH1_COMMAND, 0))
+            : this(new TPM_HEADER((ushort)TpmOrdinals.DataEnum.TPM_TAG._TPM_TAG.TPM_TAG_RSP_AUTH1_COMMAND, 0))
         {
       
         }
@@ -38,7 +38,7 @@ namespace TpmOrdinals.Ordinals.Response
             : base(header)
         {
             // Output data starts null with a size of zero until a reply is read.
-            _ordinal = (uint)Common.TPM_COMMAND_CODE.TPM_ORD_DAA_Sign;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_DAA_Sign;
             _outputSize = 0;
             _outputData = null;
         }

@@ -30,7 +30,7 @@ namespace TpmOrdinals.Ordinals.Response
         /// </summary>
         public TPM_Delegate_CreateOwnerDelegationResp()
         {
-            _ordinal = (uint)Common.TPM_COMMAND_CODE.TPM_ORD_Delegate_CreateOwnerDelegation;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_Delegate_CreateOwnerDelegation;
             _blobSize = 0;
             _blob = new TPM_DELEGATE_OWNER_BLOB();
         }
@@ -38,7 +38,7 @@ namespace TpmOrdinals.Ordinals.Response
         public TPM_Delegate_CreateOwnerDelegationResp(TPM_HEADER header)
             : base(header)
         {
-            _ordinal = (uint)Common.TPM_COMMAND_CODE.TPM_ORD_Delegate_CreateOwnerDelegation;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_Delegate_CreateOwnerDelegation;
             _blobSize = 0;
             _blob = new TPM_DELEGATE_OWNER_BLOB();
         }

@@ -8,7 +8,7 @@ namespace TpmOrdinals.Ordinals.Response
     /// <summary>
     /// a TPM_Delegate_ReadTable response
     /// </summary>
-    public class TPM_Delegate_ReadTableResp : TPM_ORD_RESP
+    public class TPM_Delegate_ReadTableResp : TPM_ORD_GEN_RESP
     {
         /// <summary>
         /// Each table is a size followed by its bytes. The size must be read before the array it

@@ -7,7 +7,7 @@ namespace TpmOrdinals.Ordinals.Response
     /// <summary>
     /// response to dir read
     /// </summary>
-    public class TPM_DirReadResp : TPM_ORD_RESP
+    public class TPM_DirReadResp : TPM_ORD_GEN_RESP
     {
         /// <summary>
         /// Order starts at 2, which places this field after whatever the base layout serializes

@@ -5,7 +5,7 @@ namespace TpmOrdinals.Ordinals.Response
     /// <summary>
     /// response for TPM_DisableForceclear
     /// </summary>
-    public class TPM_DisableForceClearResp : TPM_ORD_RESP
+    public class TPM_DisableForceClearResp : TPM_ORD_GEN_RESP
     {
         public TPM_DisableForceClearResp()
         {

@@ -10,7 +10,7 @@ namespace TpmOrdinals.Ordinals.Response
     /// <summary>
     /// Response to the Extend ordinal; it carries the resulting digest after the header.
     /// </summary>
-    public class TPM_ExtendResp : TPM_ORD_RESP
+    public class TPM_ExtendResp : TPM_ORD_GEN_RESP
     {
         /// <summary>
         /// Order 2 places the digest after the fields the base response serialises first.
@@ -24,14 +24,14 @@ namespace TpmOrdinals.Ordinals.Response
         {
             // The digest is created up front so ToString and OutDigest never see it unset.
             _outDigest = new TPM_DIGEST();
-            _ordinal = (UInt32)Ordinal._TPM_ORD.TPM_ORD_Extend;
+            _ordinal = (UInt32)TPM_COMMANDS._TPM_ORD.TPM_ORD_Extend;
         }
 
         public TPM_ExtendResp(TPM_HEADER header)
             : base(header)
         {
             _outDigest = new TPM_DIGEST();
-            _ordinal = (UInt32)Ordinal._TPM_ORD.TPM_ORD_Extend;
+            _ordinal = (UInt32)TPM_COMMANDS._TPM_ORD.TPM_ORD_Extend;
         }
 
         public override string ToString()

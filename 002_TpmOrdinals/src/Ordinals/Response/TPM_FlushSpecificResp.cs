@@ -5,7 +5,7 @@ namespace TpmOrdinals.Ordinals.Response
     /// <summary>
     /// TPM_FlushSpecific response
     /// </summary>
-    public class TPM_FlushSpecificResp : TPM_ORD_RESP
+    public class TPM_FlushSpecificResp : TPM_ORD_GEN_RESP
     {
         public TPM_FlushSpecificResp()
         {

@@ -1,16 +1,12 @@
 using System;
-using TpmOrdinals.Attributes;
-using TpmOrdinals.BaseElements;
 using TpmOrdinals.DataStructure;
-using TpmOrdinals.Exceptions;
 using TpmOrdinals.Tddl;
-using TpmOrdinals.Tac;
 using TpmOrdinals.Ordinals;
 using TpmOrdinals.Utils;
 
 namespace TpmOrdinals.Ordinals.Response {
   /// <summary>TPM_ORD_GetCapability 0x00000065 </summary>
-  public class TPM_GetCapabilityResp : TPM_ORD_RESP {
+  public class TPM_GetCapabilityResp : TPM_ORD_GEN_RESP {
 
     /// <summary>
     /// The size of the capability response

@@ -1,10 +1,6 @@
 using System;
-using TpmOrdinals.Attributes;
-using TpmOrdinals.BaseElements;
 using TpmOrdinals.DataStructure;
-using TpmOrdinals.Exceptions;
 using TpmOrdinals.Tddl;
-using TpmOrdinals.Tac;
 using TpmOrdinals.Ordinals;
 using TpmOrdinals.Utils;
 
@@ -13,7 +9,7 @@ namespace TpmOrdinals.Ordinals.Response {
   /// Reply to the GetTestResult command; the vendor data length comes from the size field before
   /// it.
   /// </summary>
-  public class TPM_GetTestResultResp : TPM_ORD_RESP {
+  public class TPM_GetTestResultResp : TPM_ORD_GEN_RESP {
     /// <summary>
     /// Size of the vendor specific result data
     /// </summary>
@@ -29,14 +25,14 @@ namespace TpmOrdinals.Ordinals.Response {
     private Byte[] _outData;
 
     public TPM_GetTestResultResp() {
-      _ordinal = (UInt32)TpmOrdinals.Ordinals.TPM_COMMANDS._TPM_ORD.TPM_ORD_GetTestResult;
+      _ordinal = (UInt32)TPM_COMMANDS._TPM_ORD.TPM_ORD_GetTestResult;
       // Null data with a size of zero stands for a reply that has no result.
       _outDataSize = 0; _outData = null;
     }
 
     public TPM_GetTestResultResp(TPM_HEADER header)
       : base(header) {
-      _ordinal = (UInt32)TpmOrdinals.Ordinals.TPM_COMMANDS._TPM_ORD.TPM_ORD_GetTestResult;
+      _ordinal = (UInt32)TPM_COMMANDS._TPM_ORD.TPM_ORD_GetTestResult;
       _outDataSize = 0; _outData = null;
     }
 

@@ -1,16 +1,12 @@
 using System;
-using TpmOrdinals.Attributes;
-using TpmOrdinals.BaseElements;
 using TpmOrdinals.DataStructure;
-using TpmOrdinals.Exceptions;
 using TpmOrdinals.Tddl;
-using TpmOrdinals.Tac;
 using TpmOrdinals.Ordinals;
 using TpmOrdinals.Utils;
 
 namespace TpmOrdinals.Ordinals.Response {
   /// <summary>TPM_ORD_LoadContext 0x000000B9 </summary>
-  public class TPM_LoadContextResp : TPM_ORD_RESP {
+  public class TPM_LoadContextResp : TPM_ORD_GEN_RESP {
 
     /// <summary>
     /// The handle assigned to the loaded context.

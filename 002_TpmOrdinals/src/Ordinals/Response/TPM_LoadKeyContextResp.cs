@@ -3,18 +3,18 @@ using TpmOrdinals.Utils;
 
 namespace TpmOrdinals.Ordinals.Response
 {
-	public class TPM_LoadKeyContextResp : TPM_ORD_RESP
+	public class TPM_LoadKeyContextResp : TPM_ORD_GEN_RESP
 	{
 		[Order( Order = 2 )]
 		private uint _keyHandle;
 
 		public TPM_LoadKeyContextResp() {
-			_ordinal = (uint)Ordinal._TPM_Ordinals.TPM_ORD_LoadKeyContext;
+			_ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_LoadKeyContext;
 			_keyHandle = 0;
 		}
 
 		public TPM_LoadKeyContextResp( TPM_HEADER header ) : base( header ) {
-			_ordinal = (uint)Ordinal._TPM_Ordinals.TPM_ORD_LoadKeyContext;
+			_ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_LoadKeyContext;
 			_keyHandle = 0;
 		}
 

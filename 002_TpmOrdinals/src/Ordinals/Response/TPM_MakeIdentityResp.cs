@@ -36,14 +36,14 @@ namespace TpmOrdinals.Ordinals.Response
         /// </summary>
         public TPM_MakeIdentityResp()
         {
-            _ordinal = (uint)Common.TPM_COMMAND_CODE.TPM_ORD_MakeIdentity;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_MakeIdentity;
             _idKey = new TPM_KEY_GEN();
         }
 
         public TPM_MakeIdentityResp(TPM_HEADER header)
             : base(header)
         {
-            _ordinal = (uint)Common.TPM_COMMAND_CODE.TPM_ORD_MakeIdentity;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_MakeIdentity;
             _idKey = new TPM_KEY_GEN();
         }
 

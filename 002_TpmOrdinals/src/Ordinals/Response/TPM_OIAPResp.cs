@@ -9,18 +9,18 @@ namespace TpmOrdinals.Ordinals.Response
     /// Response to an OIAP request, holding the new session handle and the TPM's even nonce after
     /// the header.
     /// </summary>
-    public class TPM_OIAPResp :TPM_ORD_RESP
+    public class TPM_OIAPResp :TPM_ORD_GEN_RESP
     {
         public TPM_OIAPResp():base()
         {
-            this._ordinal =(uint) TPM_ORDINAL._TPM_ORDINAL.TPM_ORDINAL_OIAP;
+            this._ordinal =(uint) TPM_COMMANDS._TPM_ORD.TPM_ORD_OIAP;
             this._authHandle = 0;
             this._nonceEven = new TPM_NONCE();
         }
 
         public TPM_OIAPResp(TPM_HEADER header):base(header)
         {
-            this._ordinal =(uint) TPM_ORDINAL._TPM_ORDINAL.TPM_ORDINAL_OIAP;
+            this._ordinal =(uint) TPM_COMMANDS._TPM_ORD.TPM_ORD_OIAP;
             this._authHandle = 0;
             this._nonceEven = new TPM_NONCE();
         }

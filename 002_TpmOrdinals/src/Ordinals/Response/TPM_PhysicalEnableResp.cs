@@ -5,7 +5,7 @@ namespace TpmOrdinals.Ordinals.Response
     /// <summary>
     /// response to physical enable.
     /// </summary>
-    public class TPM_PhysicalEnableResp : TPM_ORD_RESP
+    public class TPM_PhysicalEnableResp : TPM_ORD_GEN_RESP
     {
         public TPM_PhysicalEnableResp()
         {

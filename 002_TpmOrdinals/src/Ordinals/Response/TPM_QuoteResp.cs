@@ -29,13 +29,13 @@ namespace TpmOrdinals.Ordinals.Response
 		private byte[] _sig;
 
 		public TPM_QuoteResp() {
-			_ordinal = (uint)Ordinal._TPM_Ordinals.TPM_ORD_Quote;
+			_ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_Quote;
 			_pcrData = new TPM_PCR_COMPOSITE();
 			_sigSize = 0;
 		}
 
 		public TPM_QuoteResp( TPM_HEADER header ) : base( header ) {
-			_ordinal = (uint)Ordinal._TPM_Ordinals.TPM_ORD_Quote;
+			_ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_Quote;
 			_pcrData = new TPM_PCR_COMPOSITE();
 			_sigSize = 0;
 		}

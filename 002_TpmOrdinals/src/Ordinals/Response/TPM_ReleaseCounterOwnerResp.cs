@@ -11,12 +11,12 @@ namespace TpmOrdinals.Ordinals.Response
 
         public TPM_ReleaseCounterOwnerResp() : base()
         {
-            _ordinal = (UInt32)Ordinal._TPM_ORD.TPM_ORD_ReleaseCounterOwner;
+            _ordinal = (UInt32)TPM_COMMANDS._TPM_ORD.TPM_ORD_ReleaseCounterOwner;
         }
 
         public TPM_ReleaseCounterOwnerResp(TPM_HEADER header) : base(header)
         {
-            _ordinal = (UInt32)Ordinal._TPM_ORD.TPM_ORD_ReleaseCounterOwner;
+            _ordinal = (UInt32)TPM_COMMANDS._TPM_ORD.TPM_ORD_ReleaseCounterOwner;
         }
 
         public override string ToString()

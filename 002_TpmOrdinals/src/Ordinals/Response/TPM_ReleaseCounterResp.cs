@@ -10,12 +10,12 @@ namespace TpmOrdinals.Ordinals.Response
     {
         public TPM_ReleaseCounterResp() : base()
         {
-            _ordinal = (UInt32)Ordinal._TPM_ORD.TPM_ORD_ReleaseCounter;
+            _ordinal = (UInt32)TPM_COMMANDS._TPM_ORD.TPM_ORD_ReleaseCounter;
         }
 
         public TPM_ReleaseCounterResp(TPM_HEADER header) : base(header)
         {
-            _ordinal = (UInt32)Ordinal._TPM_ORD.TPM_ORD_ReleaseCounter;
+            _ordinal = (UInt32)TPM_COMMANDS._TPM_ORD.TPM_ORD_ReleaseCounter;
         }
 
     }

@@ -7,15 +7,15 @@ namespace TpmOrdinals.Ordinals.Response
 	/// The TPM_SetOwnerPointer operation produces a confirmation response 
 	/// from the TPM that the SetOwnerPointer is complete.
 	/// </summary>
-	public class TPM_SetOwnerPointerResp : TPM_ORD_RESP
+	public class TPM_SetOwnerPointerResp : TPM_ORD_GEN_RESP
 	{
 		
 		public TPM_SetOwnerPointerResp() {
-			_ordinal = (uint)Ordinal._TPM_Ordinals.TPM_ORD_SetOwnerPointer;
+			_ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_SetOwnerPointer;
 		}
 
 		public TPM_SetOwnerPointerResp( TPM_HEADER header ) : base(header) {
-			_ordinal = (uint)Ordinal._TPM_Ordinals.TPM_ORD_SetOwnerPointer;
+			_ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_SetOwnerPointer;
 		}
 		
 		public override string ToString() {

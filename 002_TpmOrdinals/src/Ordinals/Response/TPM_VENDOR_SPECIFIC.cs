@@ -1,10 +1,6 @@
 using System;
-using TpmOrdinals.Attributes;
-using TpmOrdinals.BaseElements;
 using TpmOrdinals.DataStructure;
-using TpmOrdinals.Exceptions;
 using TpmOrdinals.Tddl;
-using TpmOrdinals.Tac;
 using TpmOrdinals.Ordinals;
 using TpmOrdinals.Utils;
 
@@ -12,7 +8,7 @@ namespace TpmOrdinals.Ordinals.Response {
   /// <summary>
   /// Reply for the VEN SetFIPS command, which has nothing beyond the inherited fields.
   /// </summary>
-  public class VEN_SetFIPSResp : TPM_ORD_RESP {
+  public class VEN_SetFIPSResp : TPM_ORD_GEN_RESP {
     public VEN_SetFIPSResp() {
       _ordinal = (UInt32)TPM_COMMANDS._TPM_ORD.TPM_ORD_VEN_SetFIPS;
     }
@@ -26,7 +22,7 @@ namespace TpmOrdinals.Ordinals.Response {
   /// <summary>
   /// This reply sets no ordinal in either constructor, so the ordinal is whatever the base leaves.
   /// </summary>
-  public class VEN_CALRINO_ResetMonotonicCtrsResp : TPM_ORD_RESP {
+  public class VEN_CALRINO_ResetMonotonicCtrsResp : TPM_ORD_GEN_RESP {
     public VEN_CALRINO_ResetMonotonicCtrsResp() {
 
     }

@@ -1,10 +1,6 @@
 using System;
-using TpmOrdinals.Attributes;
-using TpmOrdinals.BaseElements;
 using TpmOrdinals.DataStructure;
-using TpmOrdinals.Exceptions;
 using TpmOrdinals.Tddl;
-using TpmOrdinals.Tac;
 using TpmOrdinals.Ordinals;
 using TpmOrdinals.Utils;
 
@@ -13,7 +9,7 @@ namespace TpmOrdinals.Ordinals.Response {
   /// Reply to the VEN test command, holding a length-prefixed byte array; neither field is marked
   /// Sha1.
   /// </summary>
-  public class VEN_TestResp : TPM_ORD_RESP {
+  public class VEN_TestResp : TPM_ORD_GEN_RESP {
 
     /// <summary>
     /// Size of array myArray

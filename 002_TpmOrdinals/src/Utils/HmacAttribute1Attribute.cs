@@ -1,0 +1,12 @@
+using System;
+
+namespace TpmOrdinals.Utils
+{
+    /// <summary>
+    /// Marks a trailer field that belongs to the HMAC input of the first auth session.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Field)]
+    public class HmacAttribute1Attribute : Attribute
+    {
+    }
+}
