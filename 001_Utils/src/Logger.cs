@@ -1,5 +1,3 @@
-using System;
-
 namespace Utils {
 	/// <summary>
 	/// The logger that every API wrapper of the process shares.

@@ -13,10 +13,6 @@ namespace TpmOrdinals.Tddl
         /// </summary>
         public const int MAX_MESSAGE_SIZE = 4096;
 
-        public TpmPipe()
-        {
-        }
-
         /// <summary>
         /// Sends a command; receivedLen goes in as the room in received and comes back as the
         /// reply's length.
