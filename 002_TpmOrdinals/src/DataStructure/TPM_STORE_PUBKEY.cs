@@ -34,12 +34,12 @@ namespace TpmOrdinals.DataStructure
         }
         /// <summary>
         /// Deep copy: the key bytes are cloned so that later edits to either object do not affect
-        /// the other.
+        /// the other; a null source key stays null.
         /// </summary>
         public TPM_STORE_PUBKEY(TPM_STORE_PUBKEY pubKey)
         {
             _keyLength = pubKey.KeyLength;
-            _key = (Byte[])pubKey.Key.Clone();
+            _key = pubKey.Key == null ? null : (Byte[])pubKey.Key.Clone();
         }
 
         public void Copy(TPM_STORE_PUBKEY pubKey)

@@ -49,9 +49,17 @@ namespace TpmOrdinals.DataStructure
 
         }
 
+        /// <summary>
+        /// Hashes the first _size bytes of the data, the bytes that Equals compares.
+        /// </summary>
         public override int GetHashCode()
         {
-            return _algId.GetHashCode() ^ _data.GetHashCode() ^ _encScheme.GetHashCode() ^ _size.GetHashCode();
+            int dataHash = 0;
+            for (int i = 0; i < _size; i++)
+            {
+                dataHash = dataHash * 31 + _data[i];
+            }
+            return _algId.GetHashCode() ^ dataHash ^ _encScheme.GetHashCode() ^ _size.GetHashCode();
         }
 
         /// <summary>

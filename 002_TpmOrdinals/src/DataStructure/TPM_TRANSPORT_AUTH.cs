@@ -26,7 +26,7 @@ namespace TpmOrdinals.DataStructure {
     /// A null auth data makes this method throw.
     /// </summary>
     public override string ToString() {
-      return "Tag: " + Common.TpmTagOutput(_tag) + Common.NEW_LINE +
+      return "Tag: " + Common.StructureTagOutput(_tag) + Common.NEW_LINE +
       "AuthData: " + _authData.ToString() + Common.NEW_LINE;
     }
     public UInt16 Tag {

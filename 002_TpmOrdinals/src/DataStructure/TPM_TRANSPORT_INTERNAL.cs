@@ -48,7 +48,7 @@ namespace TpmOrdinals.DataStructure {
       _transDigest = new TPM_DIGEST(source._transDigest);
     }
     public override string ToString() {
-      return "Tag: " + Common.TpmTagOutput(_tag) + Common.NEW_LINE +
+      return "Tag: " + Common.StructureTagOutput(_tag) + Common.NEW_LINE +
               "AuthData: " + _authData.ToString() + Common.NEW_LINE +
               "TransPublic: " + _transPublic.ToString() + Common.NEW_LINE +
               "TransHandle: " + Common.ValueOutput(_transHandle) + Common.NEW_LINE +

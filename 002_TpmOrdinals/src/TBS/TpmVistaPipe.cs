@@ -90,10 +90,10 @@ namespace TpmOrdinals.TBS
             if (_pipe == null)
             {
                 _pipe = new TpmVistaPipe();
-                // On failure the instance stays assigned, so later calls return it without this
-                // check running again.
+                // On failure the instance is dropped, so the next call tries to create a context again.
                 if (_status != (uint)TBS_ERROR._TBS_ERROR.TBS_SUCCESS)
                 {
+                    _pipe = null;
                     ThrowWin32Error(_status);
                 }
             }
@@ -228,12 +228,14 @@ namespace TpmOrdinals.TBS
         }
 
         /// <summary>
-        /// This leaves the handle unchanged, so a later Open sees a handle already set and does not
-        /// create a new context.
+        /// Once the context is closed the handle is marked as not created, so a later Open creates
+        /// a new one.
         /// </summary>
         public override uint Close()
         {
-            return ContextClose();
+            uint result = ContextClose();
+            if (result == (uint)TBS_ERROR._TBS_ERROR.TBS_SUCCESS) _phContext = NULL_CONTEXT;
+            return result;
         }
 
         public override uint Cancel()
@@ -283,7 +285,7 @@ namespace TpmOrdinals.TBS
         }
 
         /// <summary>
-        /// Dispose only closes the context; the static instance stays assigned.
+        /// Dispose only closes the context; the static instance stays assigned, and Open opens it again.
         /// </summary>
         public override void Dispose()
         {

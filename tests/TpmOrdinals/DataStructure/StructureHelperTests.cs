@@ -61,6 +61,11 @@ namespace TpmOrdinals.DataStructure
             Assert.Equal((ushort)TPM_EK_TYPE._TPM_EK_TYPE.TPM_EK_TYPE_UNDEFINED, new TPM_EK_BLOB(new TPM_DIGEST()).EkType);
             Assert.Null(new TPM_FAMILY_TABLE(null).FamilyTableRow);
             Assert.Null(new TPM_Quote2Resp().VersionInfo);
+
+            // Keys that compare equal hash alike, keys without data too; a key without bytes copies.
+            Assert.Equal(new TPM_SYMMETRIC_KEY(6, 0xFF, 2, Bytes(1, 2)).GetHashCode(), new TPM_SYMMETRIC_KEY(6, 0xFF, 2, Bytes(1, 2)).GetHashCode());
+            Assert.Equal(new TPM_SYMMETRIC_KEY().GetHashCode(), new TPM_SYMMETRIC_KEY().GetHashCode());
+            Assert.Null(new TPM_PUBKEY(new TPM_KEY_PARMS(), new TPM_STORE_PUBKEY()).PubKey.Key);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Runtime.InteropServices;
 using TpmOrdinals.DataEnum;
 using TpmOrdinals.Ordinals;
 using TpmOrdinals.Ordinals.Request;
@@ -12,13 +13,21 @@ namespace TpmOrdinals.TBS
 {
     /// <summary>
     /// Runs against the TPM emulator that stubs/tbs/run-with-tpm.sh starts. The pipe is one
-    /// instance per process and Close leaves it closed, so the error paths follow the job in one test.
+    /// instance per process, so the error paths follow the job in one test.
     /// </summary>
     public class TpmVistaPipeTests
     {
+        [DllImport("libc")]
+        static extern int setenv(string name, string value, int overwrite);
+
         [Fact]
         public void CommandsReachTheTpmAndErrorsComeBack()
         {
+            // No TPM where the stand-in looks: the first GetInstance fails, and the next one,
+            // with the TPM back, creates a working context.
+            setenv("TBS_TPM_SOCKET", "/nonexistent/tpm.sock", 1);
+            Assert.Throws<Exception>(() => TpmVistaPipe.GetInstance());
+            setenv("TBS_TPM_SOCKET", Environment.GetEnvironmentVariable("TBS_TPM_SOCKET"), 1);
             TpmVistaPipe pipe = TpmVistaPipe.GetInstance();
 
             TPM_PCRReadReq pcrRead = new TPM_PCRReadReq(new TPM_HEADER((UInt16)TPM_TAG._TPM_TAG.TPM_TAG_RQU_COMMAND, 0));
@@ -48,6 +57,10 @@ namespace TpmOrdinals.TBS
             Assert.Equal(0u, pipe.Close());
             Exception closed = Assert.Throws<Exception>(() => pipe.SubmitCommand(Pack.ToBuffer(pcrRead)));
             Assert.Contains("Error while accessing TDDL driver", closed.Message);
+
+            // Open after Close creates a new context that commands reach the TPM through.
+            Assert.Equal(0u, pipe.Open());
+            Assert.Equal(30, pipe.SubmitCommand(Pack.ToBuffer(pcrRead)).Length);
         }
     }
 }

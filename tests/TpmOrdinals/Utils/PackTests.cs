@@ -123,6 +123,14 @@ namespace TpmOrdinals.Utils
             TPM_STORED_DATA12 stored = new TPM_STORED_DATA12(0x0016, 0x0007, 2, Bytes(0xAA, 0xBB), 1, Bytes(0xCC));
             Assert.Equal(Bytes(0, 0x16, 0, 7, 0, 0, 0, 2, 0xAA, 0xBB, 0, 0, 0, 1, 0xCC), Pack.ToBuffer(stored));
             Assert.Equal(Bytes(1, 1, 0, 0), Pack.ToBuffer(new TPM_STRUCT_VER()));
+
+            // A request's data is framed by its size field, so a parsed request gets it back.
+            TPM_Delegate_UpdateVerificationReq update = new TPM_Delegate_UpdateVerificationReq();
+            update.InputSize = 3;
+            update.InputData = Bytes(7, 8, 9);
+            TPM_Delegate_UpdateVerificationReq parsed = new TPM_Delegate_UpdateVerificationReq();
+            Pack.ToObject(Pack.ToBuffer(update), parsed);
+            Assert.Equal(Bytes(7, 8, 9), parsed.InputData);
         }
     }
 }

@@ -14,6 +14,7 @@ namespace TpmOrdinals.Ordinals.Request
 		[Sha1()]
 		[Order( Order = 2 )]
 		private uint _inputSize;
+		[Size( VariableSize = "_inputSize" )]
 		[Order( Order = 3 )]
 		[Sha1()]
 		private byte[] _inputData;
