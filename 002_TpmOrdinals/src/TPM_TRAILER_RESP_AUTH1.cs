@@ -14,19 +14,19 @@ namespace TpmOrdinals
     public class TPM_TRAILER_RESP_AUTH1 : TPM_TRAILER_GEN
     {
         /// <summary>
-        /// Fields marked HmacAttribute1 feed the response HMAC. _resAuth is left unmarked because
+        /// Fields marked Hmac1 feed the response HMAC. _resAuth is left unmarked because
         /// it holds the result of that HMAC.
         /// </summary>
-        [HmacAttribute1]
+        [Hmac1]
         private TPM_NONCE _nonceEven;
         /// <summary>
         /// NonceOdd is part of the HMAC input but is marked Bypass, so it is kept in the object
         /// without being read from the reply.
         /// </summary>
         [Bypass]
-        [HmacAttribute1]
+        [Hmac1]
         private TPM_NONCE _nonceOdd;
-        [HmacAttribute1]
+        [Hmac1]
         private byte _continueAuthSession;
         private TPM_AUTHDATA _resAuth;
 

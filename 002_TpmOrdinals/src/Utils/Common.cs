@@ -34,7 +34,7 @@ namespace TpmOrdinals.Utils
         public static string KeyHandleOutput(uint keyHandle) { return NameOutput(typeof(TPM_KH._TPM_KH), keyHandle, ValueOutput(keyHandle)); }
 
         public static string LocalitySelectionOutput(byte locality) { return BitsOutput(typeof(TPM_LOCALITY_SELECTION._TPM_LOCALITY_SELECTION), locality, ValueOutput(locality)); }
-        public static string CmkDelegateOutout(uint restriction) { return BitsOutput(typeof(TPM_CMK_DELEGATE._TPM_CMK_DELEGATE), restriction, ValueOutput(restriction)); }
+        public static string CmkDelegateOutput(uint restriction) { return BitsOutput(typeof(TPM_CMK_DELEGATE._TPM_CMK_DELEGATE), restriction, ValueOutput(restriction)); }
 
         public static string ReturnCodeOutput(uint returnCode) { return ValueOutput(returnCode); }
         public static string ProtocolIdOutput(ushort protocolId) { return ValueOutput(protocolId); }

@@ -34,7 +34,7 @@ namespace TpmOrdinals.Utils
             Assert.Equal("0x0000000000000010", Common.ValueOutput(16UL));
 
             Assert.Equal("TPM_LOC_ZERO|TPM_LOC_TWO (0x05)", Common.LocalitySelectionOutput(0x05));
-            Assert.Equal("TPM_CMK_DELEGATE_MIGRATE|TPM_CMK_DELEGATE_SIGNING (0x88000000)", Common.CmkDelegateOutout(0x88000000));
+            Assert.Equal("TPM_CMK_DELEGATE_MIGRATE|TPM_CMK_DELEGATE_SIGNING (0x88000000)", Common.CmkDelegateOutput(0x88000000));
             Assert.Equal("0x00", Common.LocalitySelectionOutput(0));
 
             Assert.Equal("FALSE", Common.TpmBoolOutput(0));

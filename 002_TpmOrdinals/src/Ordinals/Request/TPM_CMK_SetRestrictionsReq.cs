@@ -34,7 +34,7 @@ namespace TpmOrdinals.Ordinals.Request
         public override string ToString()
         {
             return base.ToString() +
-                "Restriction: " + Common.CmkDelegateOutout(_restriction) + Common.NEW_LINE +
+                "Restriction: " + Common.CmkDelegateOutput(_restriction) + Common.NEW_LINE +
                 "Trailer1: " + _trailer1.ToString() + Common.NEW_LINE;
         }
 

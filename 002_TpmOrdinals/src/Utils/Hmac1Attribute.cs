@@ -6,7 +6,7 @@ namespace TpmOrdinals.Utils
     /// Marks a trailer field that belongs to the HMAC input of the first auth session.
     /// </summary>
     [AttributeUsage(AttributeTargets.Field)]
-    public class HmacAttribute1Attribute : Attribute
+    public class Hmac1Attribute : Attribute
     {
     }
 }
