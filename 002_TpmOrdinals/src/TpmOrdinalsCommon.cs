@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using TpmOrdinals.DataEnum;
 using TpmOrdinals.Utils;
 
 namespace TpmOrdinals
@@ -96,7 +97,7 @@ namespace TpmOrdinals
                 
         public TPM_ORD_REQ_AUTH1(): base()
         {
-            _header.Tag = 0xC2;
+            _header.Tag = (UInt16)TPM_TAG._TPM_TAG.TPM_TAG_RQU_AUTH1_COMMAND;
             _trailer1 = new TPM_TRAILER_REQ_AUTH1();
         }
 
@@ -105,7 +106,7 @@ namespace TpmOrdinals
         /// </summary>
         public TPM_ORD_REQ_AUTH1(UInt32 ordinal)
         {
-            _header.Tag = 0xC2;
+            _header.Tag = (UInt16)TPM_TAG._TPM_TAG.TPM_TAG_RQU_AUTH1_COMMAND;
             _trailer1 = new TPM_TRAILER_REQ_AUTH1();
             _ordinal = ordinal;
         }
@@ -116,7 +117,7 @@ namespace TpmOrdinals
         /// </summary>
         public TPM_ORD_REQ_AUTH1(TPM_HEADER header): base(header)
         {
-            _header.Tag = 0xC2;
+            _header.Tag = (UInt16)TPM_TAG._TPM_TAG.TPM_TAG_RQU_AUTH1_COMMAND;
             _trailer1 = new TPM_TRAILER_REQ_AUTH1();
 
         }
@@ -140,7 +141,7 @@ namespace TpmOrdinals
         /// </summary>
         public TPM_ORD_REQ_AUTH2(): base()
         {
-            _header.Tag = 0xC3;
+            _header.Tag = (UInt16)TPM_TAG._TPM_TAG.TPM_TAG_RQU_AUTH2_COMMAND;
             _trailer1 = new TPM_TRAILER_REQ_AUTH1();
             _trailer2 = new TPM_TRAILER_REQ_AUTH2();
         }
@@ -148,7 +149,7 @@ namespace TpmOrdinals
 
         public TPM_ORD_REQ_AUTH2(TPM_HEADER header): base(header)
         {
-            _header.Tag = 0xC3;
+            _header.Tag = (UInt16)TPM_TAG._TPM_TAG.TPM_TAG_RQU_AUTH2_COMMAND;
             _trailer1 = new TPM_TRAILER_REQ_AUTH1();
             _trailer2 = new TPM_TRAILER_REQ_AUTH2();
 
@@ -250,7 +251,7 @@ namespace TpmOrdinals
 
         public TPM_ORD_RESP_AUTH1(): base()
         {
-            _header.Tag = 0xC5;
+            _header.Tag = (UInt16)TPM_TAG._TPM_TAG.TPM_TAG_RSP_AUTH1_COMMAND;
             _trailer1 = new TPM_TRAILER_RESP_AUTH1();
         }
 
@@ -259,14 +260,14 @@ namespace TpmOrdinals
         /// </summary>
         public TPM_ORD_RESP_AUTH1(UInt32 ordinal)
         {
-            _header.Tag = 0xC5;
+            _header.Tag = (UInt16)TPM_TAG._TPM_TAG.TPM_TAG_RSP_AUTH1_COMMAND;
             _trailer1 = new TPM_TRAILER_RESP_AUTH1();
             _ordinal = ordinal;
         }
 
         public TPM_ORD_RESP_AUTH1(TPM_HEADER header): base(header)
         {
-            _header.Tag = 0xC5;
+            _header.Tag = (UInt16)TPM_TAG._TPM_TAG.TPM_TAG_RSP_AUTH1_COMMAND;
             _trailer1 = new TPM_TRAILER_RESP_AUTH1();
         }
 
@@ -290,7 +291,7 @@ namespace TpmOrdinals
         /// </summary>
         public TPM_ORD_RESP_AUTH2(): base()
         {
-            _header.Tag = 0xC6;
+            _header.Tag = (UInt16)TPM_TAG._TPM_TAG.TPM_TAG_RSP_AUTH2_COMMAND;
             _trailer1 = new TPM_TRAILER_RESP_AUTH1();
             _trailer2 = new TPM_TRAILER_RESP_AUTH2();
         }
@@ -298,7 +299,7 @@ namespace TpmOrdinals
 
         public TPM_ORD_RESP_AUTH2(TPM_HEADER header): base(header)
         {
-            _header.Tag = 0xC6;
+            _header.Tag = (UInt16)TPM_TAG._TPM_TAG.TPM_TAG_RSP_AUTH2_COMMAND;
             _trailer1 = new TPM_TRAILER_RESP_AUTH1();
             _trailer2 = new TPM_TRAILER_RESP_AUTH2();
 

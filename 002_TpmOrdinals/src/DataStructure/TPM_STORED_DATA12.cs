@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using TpmOrdinals.DataType;
 using TpmOrdinals.Utils;
 
 namespace TpmOrdinals.DataStructure
@@ -23,7 +24,7 @@ namespace TpmOrdinals.DataStructure
         {
             // Defaults for a fresh blob; the constructor that takes arguments overrides both.
             _tag = 0x0016;
-            _et = 0x0007;
+            _et = (UInt16)TPM_ENTITY_TYPE._TPM_ENTITY_TYPE.TPM_ET_DEL_OWNER_BLOB;
         }
 
         public TPM_STORED_DATA12(UInt16 tag, UInt16 et, UInt32 sealInfoSize, byte[] sealInfo, UInt32 encDataSize, byte[] encData):

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using TpmOrdinals.DataType;
 using TpmOrdinals.Utils;
 
 
@@ -27,8 +28,8 @@ namespace TpmOrdinals.DataStructure
         public TPM_SYMMETRIC_KEY()
         {
             // Default algorithm and scheme ids, with an empty key of size 0.
-            _algId = 1;
-            _encScheme = 3;
+            _algId = (UInt32)TPM_ALGORITHM_ID._TPM_ALGORITHM_ID.TPM_ALG_RSA;
+            _encScheme = (UInt16)TPM_KEY_USAGE._TPM_ENC_SCHEME.TPM_ES_RSAESOAEP_SHA1_MGF1;
             _size = 0;
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using TpmOrdinals.DataEnum;
 using TpmOrdinals.Utils;
 namespace TpmOrdinals.DataStructure {
   /// <summary>
@@ -11,8 +12,7 @@ namespace TpmOrdinals.DataStructure {
     private UInt16 _tag;
     private TPM_AUTHDATA _authData;
     public TPM_TRANSPORT_AUTH() {
-      // The default tag is 0x1D.
-      _tag = (UInt16)0x1D;
+      _tag = (UInt16)TPM_STRUCTURE_TAG._TPM_STRUCTURE_TAG.TPM_TAG_TRANSPORT_AUTH;
       _authData = new TPM_AUTHDATA();
     }
     /// <summary>

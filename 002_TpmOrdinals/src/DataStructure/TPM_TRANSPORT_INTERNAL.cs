@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using TpmOrdinals.DataEnum;
 using TpmOrdinals.Utils;
 namespace TpmOrdinals.DataStructure {
   /// <summary>
@@ -15,8 +16,8 @@ namespace TpmOrdinals.DataStructure {
     private TPM_NONCE _transNonceEven;
     private TPM_DIGEST _transDigest;
     public TPM_TRANSPORT_INTERNAL() {
-      // The default tag is 0x0F, and every reference member is created so that ToString works.
-      _tag = (UInt16)0x0F;
+      // Every reference member is created so that ToString works.
+      _tag = (UInt16)TPM_STRUCTURE_TAG._TPM_STRUCTURE_TAG.TPM_TAG_TRANSPORT_INTERNAL;
       _authData = new TPM_AUTHDATA();
       _transPublic = new TPM_TRANSPORT_PUBLIC();
       _transHandle = 0;

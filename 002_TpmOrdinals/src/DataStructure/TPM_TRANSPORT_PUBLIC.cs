@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using TpmOrdinals.Utils;
 using TpmOrdinals.DataEnum;
+using TpmOrdinals.DataType;
 
 namespace TpmOrdinals.DataStructure
 {
@@ -24,12 +25,12 @@ namespace TpmOrdinals.DataStructure
 
         public TPM_TRANSPORT_PUBLIC()
         {
-            // Defaults: the transport-public tag, no attributes, algorithm id 0 and encryption
-            // scheme 4.
+            // Defaults: the transport-public tag, no attributes, algorithm id 0 and the counter
+            // mode encryption scheme.
             _tag = (UInt16)TPM_STRUCTURE_TAG._TPM_STRUCTURE_TAG.TPM_TAG_TRANSPORT_PUBLIC;
             _transAttributes = 0;
             _algId = 0;
-            _encScheme = 4;
+            _encScheme = (UInt16)TPM_KEY_USAGE._TPM_ENC_SCHEME.TPM_ES_SYM_CTR;
         }
 
         public TPM_TRANSPORT_PUBLIC(UInt16 tag, uint transAttributes, uint algId, ushort encScheme)

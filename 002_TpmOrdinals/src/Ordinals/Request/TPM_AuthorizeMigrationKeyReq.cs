@@ -31,9 +31,9 @@ namespace TpmOrdinals.Ordinals.Request
 		public TPM_AuthorizeMigrationKeyReq()
 		{
 			_ordinal = (uint) TPM_COMMANDS._TPM_ORD.TPM_ORD_AuthorizeMigrationKey;
-			// Both constructors default the scheme to 1, so callers that need another scheme have
+			// Both constructors default the scheme to TPM_MS_MIGRATE, so callers that need another scheme have
 			// to set MigrationScheme explicitly.
-			_migrationScheme = 1;
+			_migrationScheme = (UInt16)Common.TPM_MIGRATION_SCHEME.TPM_MS_MIGRATE;
 			// A new empty key keeps ToString and serialization from dereferencing null before a
 			// key has been assigned.
 			_migrationKey = new TPM_PUBKEY();
@@ -45,7 +45,7 @@ namespace TpmOrdinals.Ordinals.Request
 		public TPM_AuthorizeMigrationKeyReq(TPM_HEADER header) : base(header)
 		{
 			_ordinal = (uint) TPM_COMMANDS._TPM_ORD.TPM_ORD_AuthorizeMigrationKey;
-			_migrationScheme = 1;
+			_migrationScheme = (UInt16)Common.TPM_MIGRATION_SCHEME.TPM_MS_MIGRATE;
 			_migrationKey = new TPM_PUBKEY();
 		}
 		#region Overriden Methods

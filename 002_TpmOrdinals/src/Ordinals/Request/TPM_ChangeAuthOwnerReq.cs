@@ -1,6 +1,7 @@
 using System;
 
 using TpmOrdinals.DataStructure;
+using TpmOrdinals.DataType;
 using TpmOrdinals.Utils;
 
 namespace TpmOrdinals.Ordinals.Request
@@ -26,18 +27,18 @@ namespace TpmOrdinals.Ordinals.Request
 
 		public TPM_ChangeAuthOwnerReq() {
 			_ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_ChangeAuthOwner;
-			// Protocol ID 4 and entity type 2 are fixed numeric defaults; both constructors must
+			// Protocol ID 4 and the owner entity type are fixed defaults; both constructors must
 			// keep them identical or requests built from a header will differ.
 			_protocolID = 4;
 			_newAuth = new TPM_AUTHDATA();
-			_entityType = 2;
+			_entityType = (UInt16)TPM_ENTITY_TYPE._TPM_ENTITY_TYPE.TPM_ET_OWNER;
 		}
 
 		public TPM_ChangeAuthOwnerReq( TPM_HEADER header ) : base( header ) {
 			_ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_ChangeAuthOwner;
 			_protocolID = 4;
 			_newAuth = new TPM_AUTHDATA();
-			_entityType = 2;
+			_entityType = (UInt16)TPM_ENTITY_TYPE._TPM_ENTITY_TYPE.TPM_ET_OWNER;
 		}
 
 

@@ -1,5 +1,6 @@
 using TpmOrdinals.Ordinals.Request;
 using TpmOrdinals.DataStructure;
+using TpmOrdinals.DataType;
 using TpmOrdinals.Utils;
 
 namespace TpmOrdinals.Ordinals.Request
@@ -42,12 +43,12 @@ namespace TpmOrdinals.Ordinals.Request
         private byte[] _entityValue;
 
         /// <summary>
-        /// The entity type defaults to 0x0002 and the key handle to 0. Set both before sending.
+        /// The entity type defaults to the owner and the key handle to 0. Set both before sending.
         /// </summary>
         public TPM_DSAPReq()
         {
             _ordinal = 0x00000011;
-            _entityType = 0x0002;
+            _entityType = (ushort)TPM_ENTITY_TYPE._TPM_ENTITY_TYPE.TPM_ET_OWNER;
             _keyHandle = 0;
             _nonceOddDSAP = new TPM_NONCE();
             _entityValueSize = 0;
@@ -60,7 +61,7 @@ namespace TpmOrdinals.Ordinals.Request
             base(header)
         {
             _ordinal = 0x00000011;
-            _entityType = 0x0002;
+            _entityType = (ushort)TPM_ENTITY_TYPE._TPM_ENTITY_TYPE.TPM_ET_OWNER;
             _keyHandle = 0;
             _nonceOddDSAP = new TPM_NONCE();
             _entityValueSize = 0;

@@ -42,8 +42,7 @@ namespace TpmOrdinals.Ordinals.Request
 		/// </summary>
 		public TPM_Delegate_CreateOwnerDelegationReq()
 		{
-			// The ordinal is written as a literal here, while the manage request uses the enum.
-			_ordinal = 213;
+			_ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_Delegate_CreateOwnerDelegation;
 			// Both constructors allocate the nested structures so that serialization and ToString
 			// never hit null under default use.
 			_publicInfo = new TPM_DELEGATE_PUBLIC();
@@ -55,7 +54,7 @@ namespace TpmOrdinals.Ordinals.Request
 		/// <param name="header"></param>
 		public TPM_Delegate_CreateOwnerDelegationReq(TPM_HEADER header) : base(header)
 		{
-			_ordinal = 213;
+			_ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_Delegate_CreateOwnerDelegation;
 			_publicInfo = new TPM_DELEGATE_PUBLIC();
 			_delAuth = new TPM_AUTHDATA();
 		}

@@ -1,5 +1,6 @@
 using TpmOrdinals.Ordinals.Request;
 using TpmOrdinals.DataStructure;
+using TpmOrdinals.DataType;
 using TpmOrdinals.Utils;
 
 namespace TpmOrdinals.Ordinals.Request
@@ -26,9 +27,9 @@ namespace TpmOrdinals.Ordinals.Request
         {
             _ordinal = 0x000000B8;
             _handle = 0;
-            // The resource type defaults to 1 and should be set to match the handle before
+            // The resource type defaults to a key and should be set to match the handle before
             // sending.
-            _resourceType = 1;
+            _resourceType = (uint)TPM_RESOURCE_TYPE._TPM_RESOURCE_TYPE.TPM_RT_KEY;
             _label = new byte[16];
         }
 
@@ -38,7 +39,7 @@ namespace TpmOrdinals.Ordinals.Request
         {
             _ordinal = 0x000000B8;
             _handle = 0;
-            _resourceType = 1;
+            _resourceType = (uint)TPM_RESOURCE_TYPE._TPM_RESOURCE_TYPE.TPM_RT_KEY;
             _label = new byte[16];
         }
 

@@ -1,5 +1,6 @@
 using TpmOrdinals.Utils;
 using TpmOrdinals.DataStructure;
+using TpmOrdinals.DataType;
 
 namespace TpmOrdinals.Ordinals.Request
 {
@@ -22,13 +23,13 @@ namespace TpmOrdinals.Ordinals.Request
         private uint _entityValue;
 
         /// <summary>
-        /// The entity type defaults to 0x0002 and the value to zero; both are hashed, so set them
+        /// The entity type defaults to the owner and the value to zero; both are hashed, so set them
         /// before computing the authorization.
         /// </summary>
         public TPM_SetOwnerPointerReq()
         {
             _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_SetOwnerPointer;
-            _entityType = 0x0002;
+            _entityType = (ushort)TPM_ENTITY_TYPE._TPM_ENTITY_TYPE.TPM_ET_OWNER;
             _entityValue = 0;
         }
 
@@ -37,7 +38,7 @@ namespace TpmOrdinals.Ordinals.Request
             :base(header)
         {
             _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_SetOwnerPointer;
-            _entityType = 0x0002;
+            _entityType = (ushort)TPM_ENTITY_TYPE._TPM_ENTITY_TYPE.TPM_ET_OWNER;
             _entityValue = 0;
         }
 

@@ -10,13 +10,13 @@ namespace TpmOrdinals.Ordinals.Response
         public TPM_DisableForceClearResp()
         {
             // Both constructors assign the same ordinal, and the two values must stay in step.
-            _ordinal = 0x0000005E;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_DisableForceClear;
         }
         public TPM_DisableForceClearResp(TPM_HEADER header)
             :
             base(header)
         {
-            _ordinal = 0x0000005E;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_DisableForceClear;
         }
     }
 }

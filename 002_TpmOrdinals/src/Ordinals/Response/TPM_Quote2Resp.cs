@@ -38,7 +38,7 @@ namespace TpmOrdinals.Ordinals.Response
 
         public TPM_Quote2Resp()
         {
-            _ordinal = 0x0000003E;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_Quote2;
             _pcrData = new TPM_PCR_INFO_SHORT();
             _versionInfoSize = 0;
             _versionInfo = new byte[0];
@@ -48,7 +48,7 @@ namespace TpmOrdinals.Ordinals.Response
             :
             base(header)
         {
-            _ordinal = 0x0000003E;
+            _ordinal = (uint)TPM_COMMANDS._TPM_ORD.TPM_ORD_Quote2;
             _pcrData = new TPM_PCR_INFO_SHORT();
             _versionInfoSize = 0;
             _versionInfo = new byte[0];
