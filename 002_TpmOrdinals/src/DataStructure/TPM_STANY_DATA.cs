@@ -14,7 +14,7 @@ namespace TpmOrdinals.DataStructure {
     private UInt32 _contextCount;
     private UInt32[] _contextList;
     public TPM_STANY_DATA() {
-      _tag = (UInt16)0x24;
+      _tag = 0x24;
       _contextNonceSession = new TPM_NONCE();
       _auditDigest = new TPM_DIGEST();
       _currentTicks = new TPM_CURRENT_TICKS();

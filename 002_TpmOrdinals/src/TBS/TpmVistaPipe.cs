@@ -137,10 +137,8 @@ namespace TpmOrdinals.TBS
             // This relies on SetLastError being set on the imports so that the value comes from
             // the last P/Invoke call.
             int errno = Marshal.GetLastWin32Error();
-            Win32Exception winEx = new Win32Exception(errno);
-            String winMessage = winEx.Message;
-            String errorInfo = "Error while accessing TDDL driver. GetLastWin32Error returned " + errno + ", Message is \"" + winMessage + "\"." + details;
-            return new Exception(errorInfo);
+            String winMessage = new Win32Exception(errno).Message;
+            return new Exception("Error while accessing TDDL driver. GetLastWin32Error returned " + errno + ", Message is \"" + winMessage + "\"." + details);
         }
         /// <summary>
         /// gets the Win32 error and puts additional information and the TBS specific status code into an exception and throws it
@@ -171,7 +169,7 @@ namespace TpmOrdinals.TBS
             if (tbsResult != (uint)TBS_ERROR._TBS_ERROR.TBS_SUCCESS) ThrowWin32Error();
 
             // strip surplus of buffer
-            byte[] response = new byte[(int)resultBufLen];
+            byte[] response = new byte[resultBufLen];
             // Copies just the byte count TBS reported, so the caller gets the exact response
             // length.
             for (UInt32 i = 0; i < resultBufLen; i++)
@@ -189,14 +187,11 @@ namespace TpmOrdinals.TBS
          /// </summary>
          unsafe private uint ContextCreate(ref uint phContext)
         {
-            UInt32 tbsResult;
-
             // This structure is filled in but not passed to the call; only contextparms is sent.
             TBS_CONTEXT_PARAMS pContextParams = new TBS_CONTEXT_PARAMS();
             pContextParams.Version = TBS_CONTEXT_VERSION_ONE;
             UInt32 contextparms = TBS_CONTEXT_VERSION_ONE;
-            tbsResult = Tbsi_Context_Create(&contextparms, ref phContext);
-            return tbsResult;
+            return Tbsi_Context_Create(&contextparms, ref phContext);
             
         }
 
@@ -205,9 +200,7 @@ namespace TpmOrdinals.TBS
         /// </summary>
         public uint ContextClose()
         {
-            UInt32 tbsResult;
-            tbsResult = Tbsi_Context_Close(_phContext);
-            return tbsResult;
+            return Tbsi_Context_Close(_phContext);
         }
         #endregion
         public static uint Status

@@ -56,11 +56,10 @@ namespace TpmOrdinals.Ordinals.Request
 		public override String ToString()
 		{
 			// The scheme is printed through MigrationTypeOutput, not as a raw number.
-			String ret = base.ToString() + "MigrationScheme: " + 
+			return base.ToString() + "MigrationScheme: " + 
 				Common.MigrationTypeOutput( this._migrationScheme) +
 				Common.NEW_LINE + "MigrationKey: " + this._migrationKey + Common.NEW_LINE +
                 "Trailer1: " + _trailer1 + Common.NEW_LINE;
-            return ret;
 		}
 
 		#endregion

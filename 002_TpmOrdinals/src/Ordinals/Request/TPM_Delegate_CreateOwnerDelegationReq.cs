@@ -65,11 +65,10 @@ namespace TpmOrdinals.Ordinals.Request
 		/// <returns></returns>
 		public override String ToString()
 		{
-			String ret = base.ToString()+
+			return base.ToString()+
                 "Increment: " + Common.ValueOutput( _increment) + Common.NEW_LINE +
                 "Public Info: " + this._publicInfo + Common.NEW_LINE +
                 "Del Auth: " + this._delAuth + Common.NEW_LINE;
-			return ret;
 		}
 		#endregion
 

@@ -61,13 +61,12 @@ namespace TpmOrdinals.Ordinals.Request
 		public override String ToString()
 		{
 			// Prints the auth trailer on a line of its own, after all of the hashed fields.
-			String ret = base.ToString() + 
+			return base.ToString() + 
                 "FAMILY ID: " +  Common.ValueOutput( _familyID) + Common.NEW_LINE +
                 "OP CODE: " +  Common.ValueOutput( _opCode)+ Common.NEW_LINE +
                 "OP DATA SIZE: " +  Common.ValueOutput( _opDataSize)+ Common.NEW_LINE +
                 "OP DATA : " +   HexEncoding.ToString( _opData) + Common.NEW_LINE +
                 "TRAILER AUTH1:" + Common.NEW_LINE + this._trailer1 + Common.NEW_LINE;
-			return ret;
 		}
 		#endregion
 		#region Properties

@@ -73,13 +73,12 @@ namespace TpmOrdinals.Ordinals.Request
 		{
 			// The "Total Length" label has no trailing space, so the value is printed right after
 			// the text.
-			String ret = base.ToString() + "Total Length" + Common.ValueOutput( _totalLength) + Common.NEW_LINE +
+			return base.ToString() + "Total Length" + Common.ValueOutput( _totalLength) + Common.NEW_LINE +
 				"Last Segment "+ Common.ValueOutput( _lastSegment) + Common.NEW_LINE +
 				"Offset "+ Common.ValueOutput( _Offset)+ Common.NEW_LINE +
 				"Data Length "+ Common.ValueOutput( _dataLength)+ Common.NEW_LINE +
 				"Data " + HexEncoding.ToString( _Data)  + Common.NEW_LINE
 				+ "Trailer1 " + this._trailer1 + Common.NEW_LINE;
-			return ret;
 		}
 		#endregion
 
